@@ -38,12 +38,12 @@ public class balance : MonoBehaviour {
 		}
 		else if (val == 0.5)
 		{
-			val_left = 1f;
-			val_right = 1f;			
+			val_left = 0.5f;
+			val_right = 0.5f;			
 		}
 		
-		// Doubling maps the 0 to 0.5 half-ranges back onto 0 to 1; at exactly 0.5 both become 2
-		// and are applied as such.
+		// Doubling maps the 0 to 0.5 half-ranges back onto 0 to 1; at exactly 0.5 both become 1,
+		// so neither deck is attenuated.
 		val_left *= 2;
 		val_right *= 2;
 		

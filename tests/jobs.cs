@@ -83,11 +83,17 @@ public class jobs {
 
 	[Fact]
 	public void crossfader_lowers_the_deck_it_moves_away_from () {
-		run ("slide volume_left 0.8", "slide volume_right 0.6", "slide crossfader 0.75");
-		Assert.Equal (0.4, player ("player_left").volume, 3);
-		Assert.Equal (0.6, player ("player_right").volume, 3);
+		run ("slide volume_left 0.8", "slide volume_right 0.6");
+		// crossfader, then the left and right volumes of each branch; the centre leaves both.
+		float[,] cases = { { 0.25f, 0.8f, 0.3f }, { 0.5f, 0.8f, 0.6f }, { 0.75f, 0.4f, 0.6f } };
+		for (int i = 0; i < cases.GetLength (0); i++) {
+			run ("slide crossfader " + cases[i, 0].ToString (System.Globalization.CultureInfo.InvariantCulture));
+			Assert.Equal (cases[i, 1], player ("player_left").volume, 3);
+			Assert.Equal (cases[i, 2], player ("player_right").volume, 3);
+		}
 		run ("doubleclick crossfader");
 		Assert.Equal (0.5f, scene.find<UISlider> ("crossfader").value);
+		Assert.Equal (0.8, player ("player_left").volume, 3);
 	}
 
 	[Fact]
