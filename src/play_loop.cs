@@ -10,6 +10,7 @@ public class play_loop : MonoBehaviour {
 	}
 
 	public void disable () {
+		_ispress = false;
 		GetComponent<AudioSource> ().Stop ();
 		SetSprite ("loop-off");
 	}

@@ -124,6 +124,10 @@ public class jobs {
 		Assert.False (player ("loop4").isPlaying);
 		Assert.Equal ("loop-off", sprite ("loop4"));
 		Assert.Equal ("loops 2", scene.label ("change_loop", "icon"));
+		// After the swap a pad that was on is off, so one click starts the new set's clip.
+		run ("click loop4");
+		Assert.True (player ("loop4").isPlaying);
+		Assert.Equal ("loop-on", sprite ("loop4"));
 		run ("click change_loop");
 		Assert.Equal ("loop A4", player ("loop4").clip.name);
 		Assert.Equal ("loops 1", scene.label ("change_loop", "icon"));
