@@ -92,9 +92,11 @@ public static class scene {
 			if (source == null || !source.isPlaying)
 				continue;
 			source.time += frame_time;
-			if (source.time >= source.clip.length && source.loop)
+			if (source.time < source.clip.length)
+				continue;
+			if (source.loop)
 				source.time -= source.clip.length;
-			else if (source.time >= source.clip.length) {
+			else {
 				source.time = source.clip.length;
 				source.isPlaying = false;
 			}
@@ -122,10 +124,11 @@ public static class scene {
 		GameObject target = GameObject.Find (word[1]);
 		if (target == null)
 			return "no object named " + word[1];
-		if (verb == "slide" && target.GetComponent<UISlider> () == null)
+		UISlider slider = target.GetComponent<UISlider> ();
+		if (verb == "slide" && slider == null)
 			return word[1] + " is not a slider";
 		if (verb == "slide")
-			target.GetComponent<UISlider> ().value = number;
+			slider.value = number;
 		else
 			target.SendMessage (verb == "click" ? "OnClick" : "OnDoubleClick");
 		frame ();
