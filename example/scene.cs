@@ -78,7 +78,7 @@ public static class scene {
 		hidden.depth = -1;
 		view.buttons = new GameObject[] { play_left, play_right, GameObject.Find ("next_left"), GameObject.Find ("next_right"), autonext, panel };
 
-		foreach (GameObject o in GameObject.live.ToArray ())
+		foreach (GameObject o in GameObject.live)
 			o.SendMessage ("Start");
 	}
 
@@ -101,7 +101,7 @@ public static class scene {
 				source.isPlaying = false;
 			}
 		}
-		foreach (GameObject o in GameObject.live.ToArray ())
+		foreach (GameObject o in GameObject.live)
 			o.SendMessage ("Update");
 	}
 
@@ -117,7 +117,7 @@ public static class scene {
 		if (!known || (verb == "wait" || verb == "slide") && !float.TryParse (word[word.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out number))
 			return "unknown command: " + line;
 		if (verb == "wait") {
-			for (int i = 0; i < Math.Round (number / frame_time); i++)
+			for (int i = (int) Math.Round (number / frame_time); i > 0; i--)
 				frame ();
 			return null;
 		}

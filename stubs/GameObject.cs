@@ -33,7 +33,7 @@ public class GameObject {
 	}
 
 	public void SendMessage (string method) {
-		foreach (Component component in components.ToArray ()) {
+		foreach (Component component in components) {
 			MethodInfo m = component.GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			if (m != null)
 				m.Invoke (component, null);
