@@ -14,7 +14,7 @@ public static class scene {
 	public static void load () {
 		GameObject.live.Clear ();
 		// Made first, so that its Start runs first, as a script execution order would set it.
-		make ("global").AddComponent<@global> ();
+		make ("global").AddComponent<global> ();
 		atlas = new UIAtlas ();
 		atlas.sprites.AddRange (new string[] { "play", "pause", "next", "prev", "repeat-on", "repeat-off", "autonext-on", "autonext-off",
 			"loop-on", "loop-off", "menu", "player", "panel", "vinil-1", "vinil-2", "vinil-3", "vinil-4", "vinil-5", "vinil-6" });

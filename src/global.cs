@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class @global : MonoBehaviour {
+public class global : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
