@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// Shared by every deck control; func picks the role. The object in play holds the shared state
-/// (single, repeat, autonext, e, toggle) that all buttons of a deck read and write.
+/// (single, repeat, autonext, can_handover, toggle) that all buttons of a deck read and write.
 /// </summary>
 public class buttom : MonoBehaviour {
 	
@@ -12,7 +12,7 @@ public class buttom : MonoBehaviour {
 	public string pauseSprite;
 	public GameObject audiogrid;
 	public GameObject play;
-	bool e = true;
+	bool can_handover = true;
 	public GameObject tabloid;
 	public string func;
 	public string player;
@@ -64,26 +64,26 @@ public class buttom : MonoBehaviour {
 	/// </summary>
 	void nextplayer()
 	{
-		if  (gameObject.transform.name == "play_left" & play.GetComponent<buttom>().e)
+		if  (gameObject.transform.name == "play_left" & play.GetComponent<buttom>().can_handover)
 		{
 			GameObject.Find("play_right").GetComponent<buttom>().toggle = true;
 			GameObject.Find("play_left").GetComponent<buttom>().toggle = false;
 			
-			GameObject.Find("play_right").GetComponent<buttom>().e = true;
-			// Flipping e stops this deck from handing over again every frame while its finished
-			// clip stays near the end.
-			play.GetComponent<buttom>().e = !play.GetComponent<buttom>().e;
+			GameObject.Find("play_right").GetComponent<buttom>().can_handover = true;
+			// Flipping can_handover stops this deck from handing over again every frame while its
+			// finished clip stays near the end.
+			play.GetComponent<buttom>().can_handover = !play.GetComponent<buttom>().can_handover;
 			func = "play";
 			SetSprite(playSprite);
 			
 		}
-		else if (gameObject.transform.name == "play_right" & play.GetComponent<buttom>().e)
+		else if (gameObject.transform.name == "play_right" & play.GetComponent<buttom>().can_handover)
 		{
 			GameObject.Find("play_right").GetComponent<buttom>().toggle = false;
 			GameObject.Find("play_left").GetComponent<buttom>().toggle = true;
 			
-			GameObject.Find("play_left").GetComponent<buttom>().e = true; 
-			play.GetComponent<buttom>().e = !play.GetComponent<buttom>().e;
+			GameObject.Find("play_left").GetComponent<buttom>().can_handover = true; 
+			play.GetComponent<buttom>().can_handover = !play.GetComponent<buttom>().can_handover;
 			func = "play";
 			SetSprite(playSprite);
 
